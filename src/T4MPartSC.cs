@@ -1,0 +1,9 @@
+/// <summary>
+/// Declares no members; attaching it adds no behaviour of its own.
+/// </summary>
+public class T4MPartSC : UnityEngine.MonoBehaviour
+{
+	public T4MPartSC()
+	{
+	}
+}

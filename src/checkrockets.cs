@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class checkrockets : MonoBehaviour {
+	public GameObject rocketa;
+	// Use this for initialization
+	void Awake () {
+	
+	}
+	void Start () {
+	}
+
+}

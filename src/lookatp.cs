@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class lookatp : MonoBehaviour {
+	public Transform CarTransform;
+	public float speed;
+	// Update is called once per frame
+	void Update () {
+		Quaternion rotation = Quaternion.LookRotation(CarTransform.position - transform.position);
+		transform.rotation = Quaternion.Lerp(transform.rotation, CarTransform.rotation, speed * Time.deltaTime);
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ondisabled : MonoBehaviour {
+
+	void OnDisable(){
+		Destroy (gameObject , 0);
+	}
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class posio : MonoBehaviour {
+	public bool l ;
+	public bool r;
+	// Use this for initialization
+	void Start () {
+		if(l){
+			if(this.transform.position.x != -0.8f){
+				this.transform.localPosition = new Vector3(-0.8f , this.transform.position.y , this.transform.position.z);
+			}
+		}
+		if(r){
+			if(this.transform.position.x != 0.8f){
+				this.transform.localPosition = new Vector3(0.8f , this.transform.position.y , this.transform.position.z);
+			}
+		}
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class rotcopy : MonoBehaviour {
+	public Transform cam;
+	
+	void Update () {
+		transform.rotation = cam.rotation;
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class showbanner : MonoBehaviour {
+	
+	void Start () {
+		
+	}
+}
