@@ -1,5 +1,4 @@
 using UnityEngine;
-using SWS;
 public class animc : MonoBehaviour
 {
 	public static Animation anim;
