@@ -52,6 +52,7 @@ public class tik : MonoBehaviour
 		hideo = false;
 		timenow = Time.timeScale;
 		Instance = this;
+		loadSaveData();
 	}
     void Start()
     {
@@ -125,7 +126,7 @@ public class tik : MonoBehaviour
           
             StartCoroutine(loadLevelRoutine(level));
             this.curLevel = level;
-           if(curLevel!="Loading" & curLevel!="menu" &curLevel!="Menu")
+           if(curLevel!="Loading" & curLevel!="menu" &curLevel!="Menu" &curLevel!="explore")
             nowlev.transform.position = new Vector3(0, int.Parse(curLevel), 0);
             Time.timeScale = 1;
             isLoading = false;

@@ -21,6 +21,7 @@ public class zwaterb : MonoBehaviour {
 	void OnEnable () {
 		mus.audio.volume = 0.2f;
 		audi.PlayOneShot(booms);
+		Invoke("respawn", waitnext);
 	}
 	
 	void respawn(){

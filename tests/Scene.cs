@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -64,4 +65,65 @@ public class Scene
 	}
 
 	protected int Count(string line) { return log.ToString().Split('\n').Count(l => l.Trim() == line); }
+
+	protected static T C<T>(string name = "part") where T : Component, new() { return Go(name).AddComponent<T>(); }
+
+	// The ad agent that the first scene keeps: IAS_Manager and tik, with tik's level marker.
+	protected static tik Agent()
+	{
+		var agent = Make<IAS_Manager>("AdmobAdAgent").gameObject;
+		GameObject.DontDestroyOnLoad(agent);
+		agent.SetActive(false);
+		var t = agent.AddComponent<tik>();
+		t.nowlev = Go("nowlev", agent);
+		agent.SetActive(true);
+		return t;
+	}
+
+	// The car and its controls, as playo and zwaterb's respawn find them: all on, wings open.
+	protected class Rig
+	{
+		public Transform positioncar = Go("Spawn").transform;
+		public GameObject car = Go("_Car"), wings, accl, fly, siren, turbines, sirenobj;
+
+		public Rig()
+		{
+			positioncar.position = new Vector3(1, 2, 3);
+			car.transform.position = new Vector3(50, 0, 0);
+			car.AddComponent<Rigidbody>().velocity = new Vector3(9, 0, 0);
+			car.GetComponent<Rigidbody>().isKinematic = true;
+			wings = Make<wingsanim>("Wings", w => { w.open = true; w.size = w.maxsize = 1; }, car).gameObject;
+			accl = Button("accl");
+			fly = Button("fly");
+			siren = Button("siren");
+			turbines = Make<turbines>("Turbines", u => { u.l = C<ParticleSystem>(); u.r = C<ParticleSystem>(); u.lg = C<ParticleSystem>(); u.rg = C<ParticleSystem>(); u.audi = C<AudioSource>(); u.fire = true; u.col = 1; }).gameObject;
+			sirenobj = Make<siren>("Siren", s => { s.siren1 = C<Light>(); s.siren2 = C<Light>(); s.ss1 = C<Light>(); s.ss2 = C<Light>(); s.audi = C<AudioSource>(); s.playings = true; }).gameObject;
+		}
+
+		// Fills the script's fields of the same names.
+		public void Fill(object script)
+		{
+			foreach (var f in GetType().GetFields())
+				script.GetType().GetField(f.Name).SetValue(script, f.GetValue(this));
+		}
+
+		static GameObject Button(string name)
+		{
+			var b = Make<green>(name);
+			b.gameObject.AddComponent<Image>().color = Color.green;
+			return b.gameObject;
+		}
+
+		public void AssertReset()
+		{
+			Assert.Equal(positioncar.position, car.transform.position);
+			Assert.Equal(new Vector3(), car.GetComponent<Rigidbody>().velocity);
+			Assert.False(wings.GetComponent<wingsanim>().open);
+			Assert.Equal(0, wings.transform.localScale.z);
+			Assert.Equal(Color.white, accl.GetComponent<Image>().color);
+			Assert.Equal(Color.white, siren.GetComponent<Image>().color);
+			Assert.False(sirenobj.GetComponent<siren>().playings);
+			Assert.False(turbines.GetComponent<turbines>().fire);
+		}
+	}
 }
