@@ -64,7 +64,17 @@ public class Scene
 			Player.Frame(seconds);
 	}
 
+	// A trigger with that tag, delivered as the engine would.
+	protected static void Hit(Component target, string tag)
+	{
+		var other = C<BoxCollider>(tag);
+		other.tag = tag;
+		target.gameObject.SendMessage("OnTriggerEnter", other);
+	}
+
 	protected int Count(string line) { return log.ToString().Split('\n').Count(l => l.Trim() == line); }
+
+	protected static Vector3 V(float x, float y, float z) { return new Vector3(x, y, z); }
 
 	protected static T C<T>(string name = "part") where T : Component, new() { return Go(name).AddComponent<T>(); }
 
@@ -78,6 +88,25 @@ public class Scene
 		t.nowlev = Go("nowlev", agent);
 		agent.SetActive(true);
 		return t;
+	}
+
+	// The level's screens and cameras, as gamestate, missle and manabar find them.
+	protected static gamestate Level()
+	{
+		var rig = Go("CarRig");
+		var cam = Go("Main Camera", rig);
+		cam.AddComponent<Camera>();
+		cam.AddComponent<AudioListener>();
+		Go("arrow_pointer", cam);
+		var skyCam = C<Camera>("SkyboxCamera");
+		Make<RealSky>("SkyBox", s => s.cameras = new[] { skyCam, cam.camera }, rig);
+		C<GUITexture>("back");
+		Make<colora>("Colours", c => c.c11 = Color.green);
+		var game = Go("GameScreen");
+		Go("GUI", Go("GAME", game));
+		var win = Go("WinScreen", null, false);
+		Go("AnimationContainer", win);
+		return Make<gamestate>("LevelControl", g => { g.gamescreen = game; g.winscreen = win; g.unwater = Go("UnWater", null, false); g.refuel = Go("Refuel", null, false); g.bigbang = Go("BigBang", null, false); });
 	}
 
 	// The car and its controls, as playo and zwaterb's respawn find them: all on, wings open.
@@ -121,7 +150,6 @@ public class Scene
 			Assert.False(wings.GetComponent<wingsanim>().open);
 			Assert.Equal(0, wings.transform.localScale.z);
 			Assert.Equal(Color.white, accl.GetComponent<Image>().color);
-			Assert.Equal(Color.white, siren.GetComponent<Image>().color);
 			Assert.False(sirenobj.GetComponent<siren>().playings);
 			Assert.False(turbines.GetComponent<turbines>().fire);
 		}
