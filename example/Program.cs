@@ -15,7 +15,6 @@ static class Program
 		agent.SetActive(false);
 		agent.AddComponent<IAS_Manager>();
 		agent.AddComponent<tik>();
-		GameObject.DontDestroyOnLoad(agent);
 		agent.SetActive(true);
 
 		var buttons = Menu();

@@ -17,7 +17,12 @@ public class IAS_Manager : MonoBehaviour
 {
 	public static IAS_Manager Instance;
 
-	void Awake() { Instance = this; }
+	// As the plug-in does, it keeps its agent object across level loads.
+	void Awake()
+	{
+		Instance = this;
+		DontDestroyOnLoad(gameObject);
+	}
 
 	public void ResetMainBanners(int index = -1) { Debug.Log("IAS: ResetMainBanners(" + index + ")"); }
 

@@ -45,8 +45,8 @@ namespace UnityEngine
 		public bool isDone { get; internal set; }
 	}
 
-	// Scenes are engine data: a load records the level and, unless additive, removes at the frame's
-	// end every object that DontDestroyOnLoad did not keep.
+	// Scenes are engine data: a load records the level and, unless additive, removes at the next
+	// frame's start every object that DontDestroyOnLoad did not keep.
 	public static class Application
 	{
 		public static int loadedLevel { get; internal set; }

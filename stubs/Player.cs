@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (not the engine): the host's hand. It runs one frame of a given
 // length, presses a key for the next frame and sets an input axis; `scenes` is the build's scene
 // list. It also holds what the engine keeps between frames.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -45,6 +46,17 @@ namespace UnityEngine
 			frame++;
 			keys = pressed;
 			pressed = new HashSet<KeyCode>();
+			if (level >= 0)
+			{
+				Application.loadedLevel = level;
+				level = -1;
+				if (loading != null)
+					loading.isDone = true;
+				else
+					foreach (var g in objects.ToArray())
+						if (g.transform.parent == null && !g.kept)
+							Object.DestroyImmediate(g);
+			}
 			float dt = seconds * Time.timeScale;
 			clock += dt;
 			var all = new List<Behaviour>();
@@ -61,7 +73,15 @@ namespace UnityEngine
 					{
 						if (r.useGravity)
 							r.velocity += Physics.gravity * Time.fixedDeltaTime;
+						r.velocity *= Math.Max(0, 1 - r.drag * Time.fixedDeltaTime);
+						r.angularVelocity *= Math.Max(0, 1 - r.angularDrag * Time.fixedDeltaTime);
 						r.position += r.velocity * Time.fixedDeltaTime;
+						float turn = r.angularVelocity.magnitude, half = turn * Time.fixedDeltaTime / 2;
+						if (turn > 0)
+						{
+							Vector3 axis = r.angularVelocity * ((float)Math.Sin(half) / turn);
+							r.transform.rotation = new Quaternion(axis.x, axis.y, axis.z, (float)Math.Cos(half)) * r.transform.rotation;
+						}
 					}
 			}
 			Time.deltaTime = dt;
@@ -87,17 +107,6 @@ namespace UnityEngine
 					((Behaviour)l.target).Send(l.method);
 			foreach (var l in Due(destroys))
 				Object.DestroyImmediate(l.target);
-			if (level >= 0)
-			{
-				Application.loadedLevel = level;
-				level = -1;
-				if (loading != null)
-					loading.isDone = true;
-				else
-					foreach (var g in objects.ToArray())
-						if (g.transform.parent == null && !g.kept)
-							Object.DestroyImmediate(g);
-			}
 			keys.Clear();
 		}
 

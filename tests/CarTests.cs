@@ -14,7 +14,7 @@ public class CarTests : Scene
 		Player.Axis("xx", 0.5f);
 		Frames(2);
 		Assert.True(body.velocity.z > 0);
-		Assert.Equal(0.5f, body.angularVelocity.y);
+		Assert.True(car.transform.forward.x > 0);
 		Assert.Equal(0.02f, body.drag);
 		Assert.False(Joystick.fly);
 
@@ -26,7 +26,7 @@ public class CarTests : Scene
 		Assert.Equal("_FlyCar", car.name);
 		Assert.True(Joystick.fly);
 		Assert.Equal(0, body.velocity.y, 4);
-		Assert.Equal(0.3f, body.angularVelocity.x);
+		Assert.True(car.transform.forward.y < 0);
 
 		var stats = Make<rigidbodystats>("Lift", s => { s.selfrigidbody = C<Rigidbody>(); s.moveup = true; s.speedup = 1; });
 		var push = Make<addforce>("Push", a => { a.rigid = C<Rigidbody>(); a.rigid.useGravity = false; a.speed = 3; });
@@ -36,7 +36,7 @@ public class CarTests : Scene
 		Frames(2);
 		Assert.True(stats.velocity.y > 0);
 		Assert.Equal(V(3, 0, 0), push.rigid.velocity);
-		Assert.Equal(V(0, 2, 0), spin.GetComponent<Rigidbody>().angularVelocity);
+		Assert.True(spin.transform.forward.x > 0);
 		Assert.True(wings.car);
 		Assert.Equal(3, speed.speed);
 	}

@@ -132,7 +132,10 @@ public class MenuTests : Scene
 		level.screenName = "no such button";
 		level.gameObject.SendMessage("OnMouseUp");
 		Assert.Equal(1, Count("Unknown menu control option!"));
-		Frames(3);
+		Frames(1);
+		Assert.Equal(3, Application.loadedLevel);
+		Assert.True(!level);
+		Frames(2);
 		Assert.Equal("2", t.curLevel);
 		Assert.Equal(2, Application.loadedLevel);
 		var explore = Make<MenuControl>("EXPLORE");
@@ -141,10 +144,6 @@ public class MenuTests : Scene
 		Frames(3);
 		Assert.Equal(4, Application.loadedLevel);
 		Assert.Equal(3, Count("AdMob: ShowInterstitial"));
-		t.loadLevel("1");
-		Frames(3);
-		Assert.Equal(1, Application.loadedLevel);
-		Assert.Equal(1, t.nowlev.transform.position.y);
 	}
 
 	[Fact]

@@ -82,7 +82,6 @@ public class Scene
 	protected static tik Agent()
 	{
 		var agent = Make<IAS_Manager>("AdmobAdAgent").gameObject;
-		GameObject.DontDestroyOnLoad(agent);
 		agent.SetActive(false);
 		var t = agent.AddComponent<tik>();
 		t.nowlev = Go("nowlev", agent);
