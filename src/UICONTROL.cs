@@ -52,7 +52,8 @@ public class UICONTROL : MonoBehaviour
 
 	public void loadlev()
 	{
-		Application.LoadLevel(lev);
+		if (enb)
+			Application.LoadLevel(lev);
 	}
 
 	/// <summary>

@@ -17,6 +17,7 @@ public class carou : MonoBehaviour {
 		selfrigid = transform.GetComponent<Rigidbody>();
 	}
 	void Update () {
+		isfly = wingsanim.opened;
 		forward = Input.GetAxis("yy");
 		right = Input.GetAxis("xx");
 		yaw = Input.GetAxis ("Vertical");

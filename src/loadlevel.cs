@@ -22,13 +22,13 @@ public class loadlevel : MonoBehaviour {
 		if (unlocked) {
 			GameManager.showloading ();
 			GameManager.advertshow (level);
-		}
 		if (level != 21) {
 			GoogleAnalytics.Instance.LogScreen("Load " + level + " level");
 		} else {
 			GoogleAnalytics.Instance.LogScreen("Load Free Flight Mode");
 		}
 		Application.LoadLevel (level);
+		}
 		
 	}
 

@@ -7,37 +7,43 @@ public class CarTests : Scene
 	[Fact]
 	public void CarDrivesAndFlies()
 	{
-		var car = Make<carou>("_Car", c => { c.gameObject.AddComponent<Rigidbody>().useGravity = false; c.speed = 10; });
+		var car = Make<carou>("_Car", c => { c.gameObject.AddComponent<Rigidbody>(); c.speed = 10; });
 		car.gameObject.AddComponent<car_fly>();
+		var wings = Make<wingsanim>("Wings", w => { w.speed = 5; w.maxsize = 1; }, car.gameObject);
 		var body = car.GetComponent<Rigidbody>();
 		Player.Axis("yy", 1);
 		Player.Axis("xx", 0.5f);
 		Frames(2);
-		Assert.True(body.velocity.z > 0);
+		Assert.True(body.velocity.z > 0 && body.velocity.y < 0);
 		Assert.True(car.transform.forward.x > 0);
 		Assert.Equal(0.02f, body.drag);
 		Assert.False(Joystick.fly);
 
-		wingsanim.opened = car.isfly = body.useGravity = true;
-		body.velocity = new Vector3();
+		wings.starto();
 		Player.Axis("yy", 0);
 		Player.Axis("Vertical", 0.3f);
+		Frames(3);
+		body.velocity = new Vector3();
+		float height = car.transform.position.y;
 		Frames(2);
 		Assert.Equal("_FlyCar", car.name);
 		Assert.True(Joystick.fly);
-		Assert.Equal(0, body.velocity.y, 4);
+		Assert.Equal(height, car.transform.position.y, 4);
 		Assert.True(car.transform.forward.y < 0);
+		wings.starto();
+		Frames(3);
+		Assert.True(body.velocity.y < 0);
 
 		var stats = Make<rigidbodystats>("Lift", s => { s.selfrigidbody = C<Rigidbody>(); s.moveup = true; s.speedup = 1; });
 		var push = Make<addforce>("Push", a => { a.rigid = C<Rigidbody>(); a.rigid.useGravity = false; a.speed = 3; });
 		var spin = Make<rotatapotata>("Spin", r => { r.gameObject.AddComponent<Rigidbody>(); r.target = car.transform; r.right = 2; });
-		var wings = Go("Wings", null, false).AddComponent<wingsanim>();
-		var speed = Make<speedrigid>("Speedo", s => { wings.transform.parent = s.transform; s.rigid = push.rigid; });
+		var other = Go("Wings", null, false).AddComponent<wingsanim>();
+		var speed = Make<speedrigid>("Speedo", s => { other.transform.parent = s.transform; s.rigid = push.rigid; });
 		Frames(2);
 		Assert.True(stats.velocity.y > 0);
 		Assert.Equal(V(3, 0, 0), push.rigid.velocity);
 		Assert.True(spin.transform.forward.x > 0);
-		Assert.True(wings.car);
+		Assert.True(other.car);
 		Assert.Equal(3, speed.speed);
 	}
 

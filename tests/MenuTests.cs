@@ -32,11 +32,12 @@ public class MenuTests : Scene
 		Assert.Equal(Color.white, two.GetComponent<Image>().color);
 		one.loading();
 		Assert.True(loading.active && !GameObject.Find("PlayScreen"));
+		two.loading();
 		Frames(1);
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.Equal(1, Count("Analytics: LogScreen Load 1 level"));
+		Assert.DoesNotContain("Load 2", log.ToString());
 		one.loading();
-		two.loading();
 		free.loading();
 		Assert.Equal(2, Count("AdMob: ShowInterstitial"));
 		Assert.Equal(1, Count("Analytics: LogScreen Load Free Flight Mode"));
@@ -110,9 +111,9 @@ public class MenuTests : Scene
 		play.click();
 		Assert.True(game.active && !menu.active);
 		Assert.Equal(1, Count("AdMob: ShowInterstitial"));
-		play.ScreenName = "loadlev";
-		play.lev = 2;
-		play.click();
+		buttons[1].ScreenName = "loadlev";
+		buttons[1].click();
+		buttons[2].loadlev();
 		Frames(1);
 		Assert.Equal(2, Application.loadedLevel);
 	}
