@@ -6,6 +6,6 @@ public class lookatp : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		Quaternion rotation = Quaternion.LookRotation(CarTransform.position - transform.position);
-		transform.rotation = Quaternion.Lerp(transform.rotation, CarTransform.rotation, speed * Time.deltaTime);
+		transform.rotation = Quaternion.Lerp(transform.rotation, rotation, speed * Time.deltaTime);
 	}
 }

@@ -102,6 +102,15 @@ public class missle : MonoBehaviour {
 	void Update () {
 		if (!target.gameObject.active) {
 			Instantiate(sparcle , transform.position , transform.rotation);
+			if(smoothmissle){
+				sky.cameras[1] = camo;
+				mycam.enabled = false;
+				skycam.fieldOfView = camo.fieldOfView;
+				camo.enabled = true;
+				Destroy(camerarig);
+				gui.transform.localPosition = new Vector3 (0, 0, 0);
+				carRigidbody.gameObject.SetActive (true);
+			}
 			Destroy(gameObject);
 		}
 		if (autospeed) {

@@ -6,13 +6,13 @@ public class posio : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		if(l){
-			if(this.transform.position.x != -0.8f){
-				this.transform.localPosition = new Vector3(-0.8f , this.transform.position.y , this.transform.position.z);
+			if(this.transform.localPosition.x != -0.8f){
+				this.transform.localPosition = new Vector3(-0.8f , this.transform.localPosition.y , this.transform.localPosition.z);
 			}
 		}
 		if(r){
-			if(this.transform.position.x != 0.8f){
-				this.transform.localPosition = new Vector3(0.8f , this.transform.position.y , this.transform.position.z);
+			if(this.transform.localPosition.x != 0.8f){
+				this.transform.localPosition = new Vector3(0.8f , this.transform.localPosition.y , this.transform.localPosition.z);
 			}
 		}
 	}

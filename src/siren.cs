@@ -56,7 +56,7 @@ public class siren : MonoBehaviour {
 			}
 			else
 			{
-				if(sir1 < sirenmax){
+				if(sir2 < sirenmax){
 				sir2 += Time.deltaTime*speed;
 				}
 				if(sir1 > sirenmin){

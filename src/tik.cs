@@ -129,7 +129,6 @@ public class tik : MonoBehaviour
            if(curLevel!="Loading" & curLevel!="menu" &curLevel!="Menu" &curLevel!="explore")
             nowlev.transform.position = new Vector3(0, int.Parse(curLevel), 0);
             Time.timeScale = 1;
-            isLoading = false;
         }
     }
 
@@ -157,6 +156,7 @@ public class tik : MonoBehaviour
             yield return null;
         } while (!async.isDone);
 		DestroyImmediate(GameObject.FindWithTag("Loading"));
+		isLoading = false;
        
 	}
 	

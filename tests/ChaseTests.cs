@@ -96,6 +96,10 @@ public class ChaseTests : Scene
 		Assert.Same(main, m.sky.cameras[1]);
 		Assert.NotNull(GameObject.Find("_Car"));
 		Assert.Equal(0, GameObject.Find("GUI").transform.localPosition.y);
+		r.launchmissle();
+		GameObject.Find("robercar").SetActive(false);
+		Frames(1);
+		Assert.True(main.enabled && GameObject.Find("_Car"));
 	}
 
 	[Fact]
@@ -173,8 +177,9 @@ public class ChaseTests : Scene
 		Make<RealSky>("SkyBox", s => s.cameras = new[] { skyCam, copy.gameObject.AddComponent<Camera>() });
 		Frames(5);
 		Assert.True(Vector3.Distance(V(-5, 2.5f, 10), follow.transform.position) < 0.01f);
-		foreach (var t in new[] { look.transform, copy.transform, rot.transform, skyCam.transform })
+		foreach (var t in new[] { copy.transform, rot.transform, skyCam.transform })
 			Assert.True(Vector3.Distance(car.transform.forward, t.forward) < 1e-4f);
+		Assert.Equal(V(0, 0, 1), look.transform.forward);
 		Assert.Null(found.transform.parent);
 		Assert.True(flyCam.transform.forward.z < -0.99f);
 		Assert.Equal(60 - 2 * 3, zoom.GetComponent<Camera>().fieldOfView, 3);

@@ -137,8 +137,8 @@ public class MenuTests : Scene
 		Assert.Equal(3, Application.loadedLevel);
 		Assert.True(!level);
 		Frames(2);
-		Assert.Equal("2", t.curLevel);
-		Assert.Equal(2, Application.loadedLevel);
+		Assert.Equal("1", t.curLevel);
+		Assert.Equal(1, Application.loadedLevel);
 		var explore = Make<MenuControl>("EXPLORE");
 		Frames(1);
 		explore.gameObject.SendMessage("OnMouseUp");

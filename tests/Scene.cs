@@ -11,8 +11,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each test starts from a clean scene and clean statics (the scripts' and the stand-in's), and
-// reads what the scripts and the stand-ins print.
+// Each test starts from clean statics (the scripts' and the stand-in's) and reads what is printed.
 public class Scene
 {
 	static List<(FieldInfo field, object value)> initial;
@@ -32,7 +31,7 @@ public class Scene
 							initial.Add((f, f.GetValue(null)));
 				}
 		}
-		// Arrays and collections start anew, with the length they had at first.
+		// Arrays and collections start anew.
 		foreach (var (f, v) in initial)
 			f.SetValue(null, v is Array a ? Array.CreateInstance(a.GetType().GetElementType(), a.Length)
 				: v is IEnumerable && !(v is string) ? Activator.CreateInstance(v.GetType()) : v);
@@ -78,7 +77,7 @@ public class Scene
 
 	protected static T C<T>(string name = "part") where T : Component, new() { return Go(name).AddComponent<T>(); }
 
-	// The ad agent that the first scene keeps: IAS_Manager and tik, with tik's level marker.
+	// The ad agent: IAS_Manager and tik, with tik's level marker.
 	protected static tik Agent()
 	{
 		var agent = Make<IAS_Manager>("AdmobAdAgent").gameObject;

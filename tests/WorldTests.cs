@@ -159,9 +159,9 @@ public class WorldTests : Scene
 		Make<colora>("Colours", c => c.c11 = Color.green);
 		Make<Animation>("Anim", a => a.gameObject.AddComponent<animc>());
 		var trigger = Make<playanim>("Trigger", p => p.anim2 = true);
-		var left = Make<posio>("Left", p => p.l = true);
 		var look = Make<CarRerotation>("Look", c => { c.PlayerCar = Go("Player").transform; c.look = true; });
 		look.transform.position = V(0, 0, 7);
+		var left = Make<posio>("Left", p => p.l = true, look.gameObject);
 		var ways = Make<countways>("Ways", w => { Go("w1", w.gameObject); Go("w2", w.gameObject); });
 		Make<unaccel>("Flags");
 		unaccel.uno();
@@ -178,7 +178,7 @@ public class WorldTests : Scene
 		Assert.Equal(1, Count("IAS: ResetMainBanners(-1)"));
 		Assert.Equal(Color.green, colora.c1);
 		Assert.True(animc.anim.IsPlaying("animfly2"));
-		Assert.Equal(-0.8f, left.transform.localPosition.x);
+		Assert.Equal(V(-0.8f, 0, -7), left.transform.localPosition);
 		Assert.Equal(7, look.distance);
 		Assert.Equal(V(0, 0, 1), look.PlayerCar.forward);
 		Assert.Equal(2, ways.counts);
