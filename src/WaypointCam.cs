@@ -12,7 +12,7 @@ public class WaypointCam : MonoBehaviour
 	{
 		// GetComponentsInChildren also returns this object's own transform, so it counts as a
 		// waypoint.
-		waypoints = base.gameObject.GetComponentsInChildren<Transform>();
+		waypoints = gameObject.GetComponentsInChildren<Transform>();
 	}
 
 	private void OnDrawGizmos()
@@ -21,14 +21,13 @@ public class WaypointCam : MonoBehaviour
 		{
 			// Re-read on every gizmo draw so edited children show, overwriting the shared static
 			// array.
-			waypoints = base.gameObject.GetComponentsInChildren<Transform>();
-			Transform[] array = waypoints;
-			foreach (Transform transform in array)
+			waypoints = gameObject.GetComponentsInChildren<Transform>();
+			foreach (Transform waypoint in waypoints)
 			{
 				Gizmos.color = WaypointsColor;
-				Gizmos.DrawSphere(transform.position, 1f);
+				Gizmos.DrawSphere(waypoint.position, 1f);
 				Gizmos.color = WaypointsColor;
-				Gizmos.DrawWireSphere(transform.position, 6f);
+				Gizmos.DrawWireSphere(waypoint.position, 6f);
 			}
 		}
 	}
