@@ -24,7 +24,7 @@ public class ActionStateItems
 		// leaves the extra items unchanged.
 		if (items.Count != inItems.Count)
 		{
-			Debug.Log((object)"Invalid inItem count!");
+			Debug.Log("Invalid inItem count!");
 		}
 		for (int i = 0; i < items.Count && i < inItems.Count; i++)
 		{

@@ -16,11 +16,11 @@ public class CameraFly : MonoBehaviour
     void Awake()
     {
         checklook = transform.Find("Pivot").transform.Find("checklook").gameObject;
-        normalH = (0);
-        groundH = (3);
+        normalH = 0;
+        groundH = 3;
         pivot = transform.Find("Pivot").transform.Find("Main Camera");
-        CarTransform = (GameObject.Find("_Car").transform);
-        r2 = (GameObject.Find("robercar").transform);
+        CarTransform = GameObject.Find("_Car").transform;
+        r2 = GameObject.Find("robercar").transform;
         rigid = GetComponent<Rigidbody>();
     }
 

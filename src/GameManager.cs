@@ -30,10 +30,10 @@ public class GameManager : MonoBehaviour
     {
         AdMob_Manager.Instance.HideBanner(false);
         // The interstitial is shown only the first time each level is played in this session.
-        if (!lev[(level - 1)])
+        if (!lev[level - 1])
         {
             AdMob_Manager.Instance.ShowInterstitial();
-            lev[(level - 1)] = true;
+            lev[level - 1] = true;
         }
         GameObject.Find("AdmobAdAgent").GetComponent<IAS_Manager>().ResetMainBanners(-1);
         GameObject.Find("AdmobAdAgent").GetComponent<IAS_Manager>().ResetBackscreenBanners();
