@@ -3,7 +3,4 @@
 /// </summary>
 public class T4MPartSC : UnityEngine.MonoBehaviour
 {
-	public T4MPartSC()
-	{
-	}
 }

@@ -3,7 +3,4 @@
 /// </summary>
 public class T4MPlantObjSC : UnityEngine.MonoBehaviour
 {
-	public T4MPlantObjSC()
-	{
-	}
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -33,8 +32,6 @@ public class UICONTROL : MonoBehaviour
 	public GameObject siren;
 
 	public GameObject sirenobj;
-
-	private static Dictionary<string, int> bd;
 
 	private string moreGamesURL = "https://play.google.com/store/apps/developer?id=Example+Studio";
 

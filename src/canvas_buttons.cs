@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class canvas_buttons : MonoBehaviour
 {
@@ -11,8 +10,6 @@ public class canvas_buttons : MonoBehaviour
 	private string moreGamesURL = "https://play.google.com/store/apps/developer?id=Example+Studio";
 	private string curGameURL = "https://play.google.com/store/apps/details?id=com.example.FlyingPoliceCarDriving";
 
-	private static Dictionary<string,int> bf;
-	
 	public void click ()
 	{
 
